@@ -1,0 +1,54 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using Zalrilio.BitTransfer;
+
+namespace Zalrilio.TransferTest
+{
+  /// <summary>
+  ///This is a test class for TransferTest and is intended
+  ///to contain all TransferTest Unit Tests
+  ///</summary>
+  [TestClass()]
+  public class TransferTest
+  {
+    /// <summary>
+    ///A test for ConvertByteToString
+    ///</summary>
+    [TestMethod()]
+    public void ConvertByteToStringTest()
+    {
+      {
+        // Zero must still come back padded to eight characters, so the output width does not
+        // depend on the value.
+        byte ele = 0;
+        string expected = "00000000";
+        string actual = Transfer.ConvertByteToString(ele);
+        Assert.AreEqual(expected, actual);
+      }
+      {
+        // 255 is the largest byte and sets every one of the eight bits.
+        byte ele = 255;
+        string expected = "11111111";
+        string actual = Transfer.ConvertByteToString(ele);
+        Assert.AreEqual(expected, actual);
+      }
+    }
+
+    /// <summary>
+    ///A test for ConvertToString
+    ///</summary>
+    [TestMethod()]
+    public void ConvertToStringTest()
+    {
+      // With empty text and zero offset and count, the expected result is an empty string.
+      string text = string.Empty;
+      int offset = 0;
+      int count = 0;
+      string Expected = string.Empty;
+      string actual;
+      actual = Transfer.ConvertToString(text, offset, count);
+      Assert.AreEqual(Expected, actual);
+      // This marks the test inconclusive even when the equality check passes.
+      Assert.Inconclusive("验证此测试方法的正确性。");
+    }
+  }
+}
