@@ -11,6 +11,15 @@ namespace Zalrilio.Core.Test
     [TestClass()]
     public class CacheHelperTest
     {
+        /// <summary>
+        /// Every test starts from an empty shared cache.
+        /// </summary>
+        [TestInitialize()]
+        public void Initialize()
+        {
+            CacheHelper.RemoveAll();
+        }
+
         [TestMethod()]
         public void GetGenericTest()
         {
@@ -25,8 +34,7 @@ namespace Zalrilio.Core.Test
             string key = "key";
             object result;
 
-            // This first read must happen before the insert below, so it only passes if no earlier
-            // test left "key" in the shared cache.
+            // This first read must happen before the insert below.
             result = CacheHelper.Get(key);
             Assert.IsNull(result);
 
@@ -68,8 +76,7 @@ namespace Zalrilio.Core.Test
 
             var actual = CacheHelper.GetKeys();
 
-            // The count check only holds when the shared HostingEnvironment.Cache held no other
-            // keys beforehand, so entries left by other tests can make it fail.
+            // The count check holds because Initialize empties the shared cache first.
             Assert.IsTrue(actual.Count == count);
             for (int i = 0; i < count; i++)
             {
