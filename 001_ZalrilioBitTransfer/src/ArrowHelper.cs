@@ -45,14 +45,13 @@ namespace Zalrilio.BitTransfer
                 return;
             }
 
-            // The start moves radius toward the end first; the end is then moved using this
-            // already shifted start, which is still on the same line.
+            // Each end moves radius toward the other end's original point.
             x0 = (float)(radius / distance * (x1 - x0)) + x0;
             y0 = (float)(radius / distance * (y1 - y0)) + y0;
 
             // Example: start (0,0), end (100,0), radius 10 gives a shaft from (10,0) to (90,0).
-            x1 = (float)(radius / distance * (x0 - x1)) + x1;
-            y1 = (float)(radius / distance * (y0 - y1)) + y1;
+            x1 = (float)(radius / distance * (startPoint.X - x1)) + x1;
+            y1 = (float)(radius / distance * (startPoint.Y - y1)) + y1;
 
             // The two barb points lie length back along the shaft, split sideways by the shaft
             // direction divided by realtiveValue; a larger value gives a narrower head.

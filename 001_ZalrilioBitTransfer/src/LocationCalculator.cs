@@ -37,9 +37,7 @@ namespace Zalrilio.BitTransfer
             }
 
             bool direction = true;
-            // A byte counter, so perRowPointNumber above 255 wraps it and rows never end as
-            // expected.
-            byte pointNumberInRow = 0;
+            int pointNumberInRow = 0;
             float helperX = startPoint.X;
             float helperY = startPoint.Y;
 

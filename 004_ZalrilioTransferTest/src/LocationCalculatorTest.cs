@@ -28,6 +28,26 @@ namespace Zalrilio.TransferTest
         // Each colour is wrapped in its own ColorPoint, in sequence order.
         mushyColorsOriginalPoints.Add(new ColorPoint(color));
       }
+
+      // Ten a row: the first row runs right, its end goes one span down at the same X, the next
+      // row runs left.
+      var actual = LocationCalculator.Calculate(mushyColorsOriginalPoints, new Point(5, 7), 10, 20, 10);
+      Assert.AreEqual(98, actual.Count);
+      Assert.AreEqual(new PointF(5, 7), actual[0].Point);
+      Assert.AreEqual(new PointF(95, 7), actual[9].Point);
+      Assert.AreEqual(new PointF(95, 27), actual[10].Point);
+      Assert.AreEqual(new PointF(85, 27), actual[11].Point);
+      Assert.AreEqual(new PointF(5, 47), actual[20].Point);
+
+      // Rows longer than 255 points still end.
+      var many = new List<ColorPoint>();
+      for (int i = 0; i < 600; i++)
+      {
+        many.Add(new ColorPoint(Color.Red));
+      }
+
+      LocationCalculator.Calculate(many, new Point(0, 0), 1, 10, 300);
+      Assert.AreEqual(new PointF(299, 10), many[300].Point);
     }
   }
 }

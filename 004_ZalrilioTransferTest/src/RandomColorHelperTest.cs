@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Zalrilio.BitTransfer;
 using System.Drawing;
@@ -50,6 +51,8 @@ namespace Zalrilio.TransferTest
             Color[] actual;
             actual = RandomColorHelper.GetRandomColorSequence(count);
             Assert.IsTrue(actual.Length == typeof(KnownColor).GetEnumNames().Length);
+            // No colour repeats.
+            Assert.AreEqual(actual.Length, actual.Distinct().Count());
           }
         }
     }

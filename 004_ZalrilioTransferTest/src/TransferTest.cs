@@ -47,8 +47,8 @@ namespace Zalrilio.TransferTest
       string actual;
       actual = Transfer.ConvertToString(text, offset, count);
       Assert.AreEqual(Expected, actual);
-      // This marks the test inconclusive even when the equality check passes.
-      Assert.Inconclusive("验证此测试方法的正确性。");
+
+      Assert.AreEqual("11111111", Transfer.ConvertToString("ff", 16, 2));
     }
   }
 }
