@@ -39,10 +39,8 @@ namespace Zalrilio.Graphic
 
         public MonthGraphicHelper(int width, int height, string xMark, string yMark)
         {
-            // The third argument is stored as YMark and the fourth as XMark, the reverse of their
-            // names.
-            YMark = xMark ?? "单位";
-            XMark = yMark ?? "月份";
+            XMark = xMark ?? "月份";
+            YMark = yMark ?? "单位";
 
             // Zero or negative sizes fall back to 800 by 600.
             BitmapWidth = width > 0 ? width : 800;
@@ -163,6 +161,8 @@ namespace Zalrilio.Graphic
             // from them.
             CalculateXYUnitLength(maxValue, minValue, count);
 
+            this.DrawYContent(count, graphics);
+
             this.DrawXContent(count, graphics);
 
             return image;
@@ -180,9 +180,8 @@ namespace Zalrilio.Graphic
             if (YCount > 1)
             {
                 this.YUnitHeight = (float)Math.Round((yUnitWidth / (YCount - 1)), 0);
-                // Rounded to a whole number, so a value range under 7 gives 0 here, and the later
-                // division by YUnitValue yields infinity or NaN coordinates.
-                this.YUnitValue = (float)Math.Round((yAxisCount / (YCount - 1)), 0);
+                // Rounded up to a whole number, so a positive value range never gives a zero step.
+                this.YUnitValue = (float)Math.Ceiling(yAxisCount / (YCount - 1));
             }
 
             //X轴
@@ -196,7 +195,7 @@ namespace Zalrilio.Graphic
         }
 
         /// <summary>
-        /// Y axis, its label and its tick marks; CreateImage does not call this.
+        /// Y axis, its label and its tick marks.
         /// </summary>
         private void DrawYContent(int count, Graphics graphics)
         {

@@ -1,0 +1,27 @@
+using System.Drawing;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using Zalrilio.Graphic;
+
+namespace Zalrilio.GraphicTest
+{
+    [TestClass()]
+    public class MonthGraphicHelperTest
+    {
+        [TestMethod()]
+        public void CreateImageTest()
+        {
+            var helper = new MonthGraphicHelper(800, 600);
+            var image = helper.CreateImage(new[] { "23年-1月", "23年-2月", "23年-3月" }, new float[] { 1, 3, 5 }, 5, 1, "t");
+
+            Assert.AreEqual(800, image.Width);
+            Assert.AreEqual(600, image.Height);
+
+            // The Y axis runs up from the origin (40, 520).
+            Assert.AreEqual(Color.Black.ToArgb(), image.GetPixel(40, 300).ToArgb());
+
+            // A range of 4 gives a step of 1 per 29 pixels, so the last value 5 sits at
+            // (40 + 2 * 340, 520 - 5 * 29).
+            Assert.AreEqual(Color.Blue.ToArgb(), image.GetPixel(719, 374).ToArgb());
+        }
+    }
+}
