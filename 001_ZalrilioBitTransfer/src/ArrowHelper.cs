@@ -68,15 +68,16 @@ namespace Zalrilio.BitTransfer
                     new PointF((float)d3, (float)d4),
                 };
 
+            using var pen = new Pen(Color.Red, 2);
             graphics.DrawLine(
-                new Pen(new SolidBrush(Color.Red), 2),
+                pen,
                 x0,
                 y0,
                 x1,
                 y1);
 
             graphics.DrawPolygon(Pens.Red, pts);
-            graphics.FillPolygon(new SolidBrush(Color.Red), pts);
+            graphics.FillPolygon(Brushes.Red, pts);
         }
     }
 }

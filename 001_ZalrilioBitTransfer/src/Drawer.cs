@@ -111,7 +111,7 @@ namespace Zalrilio.BitTransfer
             // The bitmap is not enlarged to fit the points, so dots placed past BitmapWidth or
             // BitmapHeight are clipped.
             var bitmap = new Bitmap(this.BitmapWidth, this.BitmapHeight);
-            Graphics graphic = Graphics.FromImage(bitmap);
+            using Graphics graphic = Graphics.FromImage(bitmap);
 
             graphic.Clear(Color.White);
 
@@ -150,9 +150,11 @@ namespace Zalrilio.BitTransfer
 
                 // The dot is drawn after its outgoing arrow, so it covers the arrow's start; the
                 // next dot covers any overlap at the arrow's head.
-                graphic.FillEllipse(new SolidBrush(colorPointArray[i].Color), x1, y1, this.Radius * 2, this.Radius * 2);
+                using var brush = new SolidBrush(colorPointArray[i].Color);
+                using var pen = new Pen(Color.DarkBlue, 2);
+                graphic.FillEllipse(brush, x1, y1, this.Radius * 2, this.Radius * 2);
                 graphic.DrawEllipse(
-                        new Pen(new SolidBrush(Color.DarkBlue), 2),
+                        pen,
                         x1,
                         y1,
                         this.Radius * 2,

@@ -11,6 +11,7 @@ namespace Zalrilio.Graphic
     public class MonthGraphicHelper
     {
         private float _yUnitValue;
+        private float _minValue;
         private string[] _titles;
         private string _xMark;
         private string _yMark;
@@ -149,13 +150,15 @@ namespace Zalrilio.Graphic
             var count = titles.Length;
             this.Titles = titles;
             this.Values = values;
+            _minValue = minValue;
        
             var image = new Bitmap(this.BitmapWidth, this.BitmapHeight);
-            var graphics = Graphics.FromImage(image);
+            using var graphics = Graphics.FromImage(image);
             graphics.Clear(Color.White);
 
             title = title + " <" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ">";
-            graphics.DrawString(title, new Font("宋体", 14), Brushes.Green, new PointF(this.CenterPointF.X + 60, 20));
+            using var titleFont = new Font("宋体", 14);
+            graphics.DrawString(title, titleFont, Brushes.Green, new PointF(this.CenterPointF.X + 60, 20));
 
             // Unit sizes must be computed before drawing, because every point position is derived
             // from them.
@@ -205,12 +208,14 @@ namespace Zalrilio.Graphic
             graphics.DrawLine(Pens.Black, this.CenterPointF.X, this.CenterPointF.Y, this.CenterPointF.X, YSpan);
 
             //轴线说明
-            graphics.DrawString(YMark, new Font("宋体", 12), Brushes.Black, new PointF(0, YSpan - 25f));
+            using var markFont = new Font("宋体", 12);
+            using var valueFont = new Font("宋体", 11);
+            graphics.DrawString(YMark, markFont, Brushes.Black, new PointF(0, YSpan - 25f));
             //内容
             for (int i = 0; i <= YCount; i++)
             {
                 //说明
-                graphics.DrawString((i * YUnitValue).ToString(), new Font("宋体", 11), Brushes.Black, new PointF(this.CenterPointF.X - 30, this.CenterPointF.Y - ((i * YUnitHeight)) - 6));
+                graphics.DrawString((_minValue + i * YUnitValue).ToString(), valueFont, Brushes.Black, new PointF(this.CenterPointF.X - 30, this.CenterPointF.Y - ((i * YUnitHeight)) - 6));
                 //直线
                 graphics.DrawLine(Pens.Black, this.CenterPointF.X - 3, this.CenterPointF.Y - ((i * YUnitHeight)), this.CenterPointF.X, this.CenterPointF.Y - ((i * YUnitHeight)));
             }
@@ -231,20 +236,20 @@ namespace Zalrilio.Graphic
 
         private void DrawXMonthContent(int count, Graphics graphics)
         {
+            using var valueFont = new Font("宋体", 11);
             for (int i = 0; i < count; i++)
             {
                 DrawMonthTitle(graphics, i);
 
                 this.DrawPoint(graphics, i);
 
-                // The height is measured from zero, not from minValue, so values below zero are
-                // drawn under the X axis.
-                graphics.DrawString(Values[i].ToString(), new Font("宋体", 11), Brushes.DarkBlue, new PointF(this.CenterPointF.X + (i * XUnitWidth), this.CenterPointF.Y - ((Values[i] / YUnitValue) * YUnitHeight)));
+                // The height is measured from minValue, which sits on the X axis.
+                graphics.DrawString(Values[i].ToString(), valueFont, Brushes.DarkBlue, new PointF(this.CenterPointF.X + (i * XUnitWidth), this.CenterPointF.Y - (((Values[i] - _minValue) / YUnitValue) * YUnitHeight)));
 
                 // The last point has no following point to join.
                 if (i < count - 1)
                 {
-                    graphics.DrawLine(Pens.Red, this.CenterPointF.X + (i * XUnitWidth), this.CenterPointF.Y - ((Values[i] / YUnitValue) * YUnitHeight), this.CenterPointF.X + ((i + 1) * XUnitWidth), this.CenterPointF.Y - ((Values[i + 1] / YUnitValue) * YUnitHeight));
+                    graphics.DrawLine(Pens.Red, this.CenterPointF.X + (i * XUnitWidth), this.CenterPointF.Y - (((Values[i] - _minValue) / YUnitValue) * YUnitHeight), this.CenterPointF.X + ((i + 1) * XUnitWidth), this.CenterPointF.Y - (((Values[i + 1] - _minValue) / YUnitValue) * YUnitHeight));
                 }
             }
         }
@@ -252,8 +257,8 @@ namespace Zalrilio.Graphic
         private void DrawPoint(Graphics graphics, int index)
         {
             // Offsetting by half the marker size centres the dot on the data point.
-            graphics.DrawEllipse(this.EllipsePen, this.CenterPointF.X + (index * XUnitWidth) - EllipseWidth / 2, this.CenterPointF.Y - ((Values[index] / YUnitValue) * YUnitHeight) - EllipseHeight / 2, EllipseWidth, EllipseHeight);
-            graphics.FillEllipse(EllipseSolidBrush, this.CenterPointF.X + (index * XUnitWidth) - EllipseWidth / 2, this.CenterPointF.Y - ((Values[index] / YUnitValue) * YUnitHeight) - EllipseHeight / 2, EllipseWidth, EllipseHeight);
+            graphics.DrawEllipse(this.EllipsePen, this.CenterPointF.X + (index * XUnitWidth) - EllipseWidth / 2, this.CenterPointF.Y - (((Values[index] - _minValue) / YUnitValue) * YUnitHeight) - EllipseHeight / 2, EllipseWidth, EllipseHeight);
+            graphics.FillEllipse(EllipseSolidBrush, this.CenterPointF.X + (index * XUnitWidth) - EllipseWidth / 2, this.CenterPointF.Y - (((Values[index] - _minValue) / YUnitValue) * YUnitHeight) - EllipseHeight / 2, EllipseWidth, EllipseHeight);
         }
 
         private void DrawMonthTitle(Graphics graphics, int currentIndex)
@@ -265,9 +270,10 @@ namespace Zalrilio.Graphic
             // Every "-" is turned into a separator, so "23年-7月" is drawn as two stacked lines.
             var titles = Titles[currentIndex].Replace("-", System.Convert.ToChar(255).ToString());
             var subTitles = titles.Split(System.Convert.ToChar(255)).ToArray();
+            using var titleFont = new Font("宋体", 8);
             for (int i = 0; i < subTitles.Length; i++)
             {
-                graphics.DrawString(subTitles[i], new Font("宋体", 8), Brushes.Black, new PointF(CenterPointF.X + (currentIndex * XUnitWidth) - 5, CenterPointF.Y + (topDistance += 10)));
+                graphics.DrawString(subTitles[i], titleFont, Brushes.Black, new PointF(CenterPointF.X + (currentIndex * XUnitWidth) - 5, CenterPointF.Y + (topDistance += 10)));
             }
         }
 
@@ -276,7 +282,8 @@ namespace Zalrilio.Graphic
             // The axis ends one span short of the right edge, where the arrowhead starts.
             graphics.DrawLine(Pens.Black, this.CenterPointF.X, this.CenterPointF.Y, this.BitmapWidth - XSpan, this.CenterPointF.Y);
 
-            graphics.DrawString(XMark, new Font("宋体", 10), Brushes.Black, new PointF(this.BitmapWidth - XSpan, this.CenterPointF.Y + 10));
+            using var markFont = new Font("宋体", 10);
+            graphics.DrawString(XMark, markFont, Brushes.Black, new PointF(this.BitmapWidth - XSpan, this.CenterPointF.Y + 10));
         }
 
         private void DrawYPolygon(Graphics graphics)
@@ -289,7 +296,7 @@ namespace Zalrilio.Graphic
                 new PointF(this.CenterPointF.X + 3,  YSpan)
             };
             graphics.DrawPolygon(Pens.Red, ponitYs);
-            graphics.FillPolygon(new SolidBrush(Color.Red), ponitYs);
+            graphics.FillPolygon(Brushes.Red, ponitYs);
         }
 
         private void DrawXPolygon(Graphics graphics)
@@ -302,7 +309,7 @@ namespace Zalrilio.Graphic
                 new PointF(this.BitmapWidth - XSpan,  this.CenterPointF.Y + 3)
             };
             graphics.DrawPolygon(Pens.Red, ponitXs);
-            graphics.FillPolygon(new SolidBrush(Color.Red), ponitXs);
+            graphics.FillPolygon(Brushes.Red, ponitXs);
         }
     }
 }
