@@ -183,8 +183,9 @@ namespace Zalrilio.Graphic
             if (YCount > 1)
             {
                 this.YUnitHeight = (float)Math.Round((yUnitWidth / (YCount - 1)), 0);
-                // Rounded up to a whole number, so a positive value range never gives a zero step.
-                this.YUnitValue = (float)Math.Ceiling(yAxisCount / (YCount - 1));
+                // Rounded up to a whole number and at least 1, so a flat run of values (or a single
+                // month) still gets a step.
+                this.YUnitValue = (float)Math.Max(1, Math.Ceiling(yAxisCount / (YCount - 1)));
             }
 
             //X轴

@@ -26,6 +26,10 @@ namespace Zalrilio.GraphicTest
             // From 1000 to 1100 the step is 8, so 1100 sits at 520 - (100 / 8) * 29 = 157.5.
             image = helper.CreateImage(new[] { "1月", "2月", "3月" }, new float[] { 1000, 1050, 1100 }, 1100, 1000, "t");
             Assert.AreEqual(Color.Blue.ToArgb(), image.GetPixel(719, 157).ToArgb());
+
+            // Equal values sit on the X axis at minValue.
+            image = helper.CreateImage(new[] { "1月", "2月" }, new float[] { 50, 50 }, 50, 50, "t");
+            Assert.AreEqual(Color.Blue.ToArgb(), image.GetPixel(39, 519).ToArgb());
         }
     }
 }
