@@ -127,6 +127,7 @@ namespace Zalrilio.BitTransfer
         private void Draw(Graphics graphic, List<ColorPoint> colorPoints)
         {
             ColorPoint[] colorPointArray = colorPoints.ToArray();
+            using var pen = new Pen(Color.DarkBlue, 2);
             for (var i = 0; i < colorPointArray.Length; i++)
             {
                 // draw point
@@ -151,7 +152,6 @@ namespace Zalrilio.BitTransfer
                 // The dot is drawn after its outgoing arrow, so it covers the arrow's start; the
                 // next dot covers any overlap at the arrow's head.
                 using var brush = new SolidBrush(colorPointArray[i].Color);
-                using var pen = new Pen(Color.DarkBlue, 2);
                 graphic.FillEllipse(brush, x1, y1, this.Radius * 2, this.Radius * 2);
                 graphic.DrawEllipse(
                         pen,
