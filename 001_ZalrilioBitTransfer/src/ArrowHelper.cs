@@ -15,14 +15,14 @@ namespace Zalrilio.BitTransfer
         /// <param name="startPoint">开始点</param>
         /// <param name="endPoint">结束点</param>
         /// <param name="length">箭头边线长度</param>
-        /// <param name="realtiveValue">相对值，影响箭头边线的起始斜度</param>
+        /// <param name="relativeValue">相对值，影响箭头边线的起始斜度</param>
         /// <param name="radius">自定义的半径,圆心与结束点重合，该半径实际值即距离结束点偏移量</param>
         public static void DrawArrow(
             Graphics graphics,
             PointF startPoint,
             PointF endPoint,
             float length = 15,
-            float realtiveValue = 3f,
+            float relativeValue = 3f,
             float radius = 6f)
         {
             if (graphics == null)
@@ -54,12 +54,12 @@ namespace Zalrilio.BitTransfer
             y1 = (float)(radius / distance * (startPoint.Y - y1)) + y1;
 
             // The two barb points lie length back along the shaft, split sideways by the shaft
-            // direction divided by realtiveValue; a larger value gives a narrower head.
-            var d1 = x1 + length * ((x0 - x1) + (y0 - y1) / realtiveValue) / distance;
-            var d2 = y1 + length * ((y0 - y1) - (x0 - x1) / realtiveValue) / distance;
+            // direction divided by relativeValue; a larger value gives a narrower head.
+            var d1 = x1 + length * ((x0 - x1) + (y0 - y1) / relativeValue) / distance;
+            var d2 = y1 + length * ((y0 - y1) - (x0 - x1) / relativeValue) / distance;
 
-            var d3 = x1 + length * ((x0 - x1) - (y0 - y1) / realtiveValue) / distance;
-            var d4 = y1 + length * ((y0 - y1) + (x0 - x1) / realtiveValue) / distance;
+            var d3 = x1 + length * ((x0 - x1) - (y0 - y1) / relativeValue) / distance;
+            var d4 = y1 + length * ((y0 - y1) + (x0 - x1) / relativeValue) / distance;
 
             var pts = new[]
                 {

@@ -92,7 +92,7 @@ namespace Zalrilio.BitTransfer
         /// Returns null for a null or empty list. Non-positive radius and length fall back to 10,
         /// and relativeValue to 3. Points need positions already, normally from LocationCalculator.
         /// </summary>
-        public System.Drawing.Image Draw(
+        public Image Draw(
             List<ColorPoint> colorPoints,
             int radius,
             int length,

@@ -16,9 +16,9 @@ namespace Zalrilio.BitTransfer
                 return null;
             }
 
-            var kownColorNames = Enum.GetNames(typeof(KnownColor));
+            var knownColorNames = Enum.GetNames(typeof(KnownColor));
             // The name count is stored in a byte, so more than 255 names would wrap it.
-            var allCount = (byte)kownColorNames.Length;
+            var allCount = (byte)knownColorNames.Length;
 
             // 如果传入颜色色值数量过大，则将数量定为现有总数
             if (count > allCount)
@@ -31,12 +31,12 @@ namespace Zalrilio.BitTransfer
 
             for (byte i = 0; i < allCount; i++)
             {
-                if (!Enum.TryParse<KnownColor>(kownColorNames[i], out var knowColor))
+                if (!Enum.TryParse<KnownColor>(knownColorNames[i], out var knownColor))
                 {
-                    knowColor = KnownColor.Red;
+                    knownColor = KnownColor.Red;
                 }
 
-                colors[i] = Color.FromKnownColor(knowColor);
+                colors[i] = Color.FromKnownColor(knownColor);
             }
 
             var random = new Random();
