@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
-using Zalrilio.Graphic;
 
 namespace Zalrilio.Graphic
 {
@@ -175,17 +173,17 @@ namespace Zalrilio.Graphic
         {
             //Y轴
 
-            var yAxisCount = maxValue - minValue;
+            var yValueRange = maxValue - minValue;
             // The usable Y height is the origin Y minus three spans; at 600 high this is 520 - 120
             // = 400, so with YCount 15 each step is round(400 / 14) = 29 pixels.
-            var yUnitWidth = this.CenterPointF.Y - (YSpan * 3);
+            var yAxisHeight = this.CenterPointF.Y - (YSpan * 3);
 
             if (YCount > 1)
             {
-                this.YUnitHeight = (float)Math.Round((yUnitWidth / (YCount - 1)), 0);
+                this.YUnitHeight = (float)Math.Round((yAxisHeight / (YCount - 1)), 0);
                 // Rounded up to a whole number and at least 1, so a flat run of values (or a single
                 // month) still gets a step.
-                this.YUnitValue = (float)Math.Max(1, Math.Ceiling(yAxisCount / (YCount - 1)));
+                this.YUnitValue = (float)Math.Max(1, Math.Ceiling(yValueRange / (YCount - 1)));
             }
 
             //X轴
@@ -193,8 +191,8 @@ namespace Zalrilio.Graphic
             {
                 // With one point the default width of 30 is kept; at 800 wide with 12 points the
                 // width is 800 - 40 - 80 = 680, so each step is round(680 / 11) = 62.
-                var xUnitWidth = (this.BitmapWidth - this.CenterPointF.X) - (XSpan * 2);
-                this.XUnitWidth = (float)Math.Round((xUnitWidth / (count - 1)), 0);
+                var xAxisWidth = (this.BitmapWidth - this.CenterPointF.X) - (XSpan * 2);
+                this.XUnitWidth = (float)Math.Round((xAxisWidth / (count - 1)), 0);
             }
         }
 
@@ -270,7 +268,7 @@ namespace Zalrilio.Graphic
 
             // Every "-" is turned into a separator, so "23年-7月" is drawn as two stacked lines.
             var titles = Titles[currentIndex].Replace("-", System.Convert.ToChar(255).ToString());
-            var subTitles = titles.Split(System.Convert.ToChar(255)).ToArray();
+            var subTitles = titles.Split(System.Convert.ToChar(255));
             using var titleFont = new Font("宋体", 8);
             for (int i = 0; i < subTitles.Length; i++)
             {
@@ -290,27 +288,27 @@ namespace Zalrilio.Graphic
         private void DrawYPolygon(Graphics graphics)
         {
             // Arrowhead pointing up, with its tip 15 above the top of the axis.
-            var ponitYs = new PointF[]
+            var pointYs = new PointF[]
             {
                 new PointF(this.CenterPointF.X,  YSpan - 15),
                 new PointF(this.CenterPointF.X - 3,  YSpan),
                 new PointF(this.CenterPointF.X + 3,  YSpan)
             };
-            graphics.DrawPolygon(Pens.Red, ponitYs);
-            graphics.FillPolygon(Brushes.Red, ponitYs);
+            graphics.DrawPolygon(Pens.Red, pointYs);
+            graphics.FillPolygon(Brushes.Red, pointYs);
         }
 
         private void DrawXPolygon(Graphics graphics)
         {
             // Arrowhead pointing right, with its tip 15 beyond the end of the axis.
-            var ponitXs = new PointF[]
+            var pointXs = new PointF[]
             {
                 new PointF(this.BitmapWidth - XSpan + 15,  this.CenterPointF.Y),
                 new PointF(this.BitmapWidth - XSpan,  this.CenterPointF.Y - 3),
                 new PointF(this.BitmapWidth - XSpan,  this.CenterPointF.Y + 3)
             };
-            graphics.DrawPolygon(Pens.Red, ponitXs);
-            graphics.FillPolygon(Brushes.Red, ponitXs);
+            graphics.DrawPolygon(Pens.Red, pointXs);
+            graphics.FillPolygon(Brushes.Red, pointXs);
         }
     }
 }

@@ -75,8 +75,6 @@ namespace Zalrilio.Graphic
 
         public ProductMonthInfo(short year, byte month) : base(year, month)
         {
-            this.Year = year;
-            this.Month = month;
         }
 
         public ProductMonthInfo(short year, byte month, float value) : base(year, month, value)
