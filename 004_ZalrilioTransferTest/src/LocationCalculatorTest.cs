@@ -18,20 +18,19 @@ namespace Zalrilio.TransferTest
     [TestMethod()]
     public void CalculateTest()
     {
-      LocationCalculator target = new LocationCalculator();
-      List<ColorPoint> mushyColorsOriginalPoints = new List<ColorPoint>();
+      List<ColorPoint> colorPoints = new List<ColorPoint>();
       // The helper caps the length at the number of known colours, so 98 is the upper bound on how
       // many points are built.
       Color[] colors = RandomColorHelper.GetRandomColorSequence(98);
       foreach (var color in colors)
       {
         // Each colour is wrapped in its own ColorPoint, in sequence order.
-        mushyColorsOriginalPoints.Add(new ColorPoint(color));
+        colorPoints.Add(new ColorPoint(color));
       }
 
       // Ten a row: the first row runs right, its end goes one span down at the same X, the next
       // row runs left.
-      var actual = LocationCalculator.Calculate(mushyColorsOriginalPoints, new Point(5, 7), 10, 20, 10);
+      var actual = LocationCalculator.Calculate(colorPoints, new Point(5, 7), 10, 20, 10);
       Assert.AreEqual(98, actual.Count);
       Assert.AreEqual(new PointF(5, 7), actual[0].Point);
       Assert.AreEqual(new PointF(95, 7), actual[9].Point);

@@ -19,16 +19,16 @@ namespace Zalrilio.TransferTest
       {
         // Zero must still come back padded to eight characters, so the output width does not
         // depend on the value.
-        byte ele = 0;
+        byte value = 0;
         string expected = "00000000";
-        string actual = Transfer.ConvertByteToString(ele);
+        string actual = Transfer.ConvertByteToString(value);
         Assert.AreEqual(expected, actual);
       }
       {
         // 255 is the largest byte and sets every one of the eight bits.
-        byte ele = 255;
+        byte value = 255;
         string expected = "11111111";
-        string actual = Transfer.ConvertByteToString(ele);
+        string actual = Transfer.ConvertByteToString(value);
         Assert.AreEqual(expected, actual);
       }
     }
@@ -39,13 +39,13 @@ namespace Zalrilio.TransferTest
     [TestMethod()]
     public void ConvertToStringTest()
     {
-      // With empty text and zero offset and count, the expected result is an empty string.
+      // With empty text and zero bases, the expected result is an empty string.
       string text = string.Empty;
-      int offset = 0;
-      int count = 0;
+      int fromBase = 0;
+      int toBase = 0;
       string Expected = string.Empty;
       string actual;
-      actual = Transfer.ConvertToString(text, offset, count);
+      actual = Transfer.ConvertToString(text, fromBase, toBase);
       Assert.AreEqual(Expected, actual);
 
       Assert.AreEqual("11111111", Transfer.ConvertToString("ff", 16, 2));
